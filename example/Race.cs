@@ -52,7 +52,7 @@ public static class Race
         {
             Send(finish, word);
         }
-        AudioSource source = GameObject.Find("Script_Holder").GetComponent<AudioSource>();
+        AudioSource source = finish.audio_Script.audioSource;
         Console.WriteLine("Win panel shown: " + finish.Win_Panel.activeSelf);
         Console.WriteLine("Lose panel shown: " + finish.Lose_panel.activeSelf);
         Console.WriteLine("RCC buttons shown: " + finish.RCC_Buttons.activeSelf);

@@ -15,11 +15,6 @@ public class RaceTests
         return Race.Start(totalLap);
     }
 
-    private static AudioSource Sound()
-    {
-        return GameObject.Find("Script_Holder").GetComponent<AudioSource>();
-    }
-
     [Fact]
     public void StartHidesBothPanelsAndResetsChecking()
     {
@@ -45,8 +40,8 @@ public class RaceTests
         Assert.False(finish.Lose_panel.activeSelf);
         Assert.False(finish.RCC_Buttons.activeSelf);
         Assert.All(finish.EnemyCars, car => Assert.NotSame(car, GameObject.Find(car.name)));
-        Assert.True(Sound().isPlaying);
-        Assert.Equal("complete", Sound().clip.name);
+        Assert.True(finish.audio_Script.audioSource.isPlaying);
+        Assert.Equal("complete", finish.audio_Script.audioSource.clip.name);
         Assert.Equal(level + 1, PlayerPrefs.GetInt("LevelNumber"));
         Assert.Equal(ads + 2, AdsControllerScript.instance.gameOverAds);
         Assert.Equal(0f, AudioListener.volume);
@@ -76,7 +71,7 @@ public class RaceTests
 
         Assert.True(finish.Lose_panel.activeSelf);
         Assert.False(finish.Win_Panel.activeSelf);
-        Assert.Equal("fail", Sound().clip.name);
+        Assert.Equal("fail", finish.audio_Script.audioSource.clip.name);
         Assert.Equal(0f, Time.timeScale);
     }
 
