@@ -92,7 +92,6 @@ public class Win_Point_Script : MonoBehaviour
             PlayerPrefs.SetInt("LevelNumber", PlayerPrefs.GetInt("LevelNumber") + 1);
 
             Add_Calling();
-            AdsControllerScript.instance.SwitcGameOverAds();
             // Volume and timeScale are global and stay at 0 after this object is gone until other
             // code restores them.
             AudioListener.volume = 0;
@@ -123,7 +122,6 @@ public class Win_Point_Script : MonoBehaviour
 
             Add_Calling();
             audio_Script.playFailSound();
-            AdsControllerScript.instance.SwitcGameOverAds();
             AudioListener.volume = 0;
             Time.timeScale = 0f;
         }
@@ -148,7 +146,6 @@ public class Win_Point_Script : MonoBehaviour
 
             Add_Calling();
             audio_Script.playFailSound();
-            AdsControllerScript.instance.SwitcGameOverAds();
             AudioListener.volume = 0;
             Time.timeScale = 0f;
         }
@@ -171,7 +168,6 @@ public class Win_Point_Script : MonoBehaviour
 
             Add_Calling();
             audio_Script.playFailSound();
-            AdsControllerScript.instance.SwitcGameOverAds();
             AudioListener.volume = 0;
             Time.timeScale = 0f;
         }
@@ -196,7 +192,6 @@ public class Win_Point_Script : MonoBehaviour
 
             Add_Calling();
             audio_Script.playFailSound();
-            AdsControllerScript.instance.SwitcGameOverAds();
             AudioListener.volume = 0;
             Time.timeScale = 0f;
         }
@@ -218,7 +213,6 @@ public class Win_Point_Script : MonoBehaviour
 
             Add_Calling();
             audio_Script.playFailSound();
-            AdsControllerScript.instance.SwitcGameOverAds();
             AudioListener.volume = 0;
             Time.timeScale = 0f;
         }

@@ -43,7 +43,7 @@ public class RaceTests
         Assert.True(finish.audio_Script.audioSource.isPlaying);
         Assert.Equal("complete", finish.audio_Script.audioSource.clip.name);
         Assert.Equal(level + 1, PlayerPrefs.GetInt("LevelNumber"));
-        Assert.Equal(ads + 2, AdsControllerScript.instance.gameOverAds);
+        Assert.Equal(ads + 1, AdsControllerScript.instance.gameOverAds);
         Assert.Equal(0f, AudioListener.volume);
         Assert.Equal(0f, Time.timeScale);
     }
@@ -63,6 +63,7 @@ public class RaceTests
     [Fact]
     public void RivalReachingTotalLapLoses()
     {
+        int ads = AdsControllerScript.instance.gameOverAds;
         Win_Point_Script finish = Begin(2);
         Race.Send(finish, "Enemy_Car5");
         Race.Send(finish, "Player");
@@ -72,6 +73,7 @@ public class RaceTests
         Assert.True(finish.Lose_panel.activeSelf);
         Assert.False(finish.Win_Panel.activeSelf);
         Assert.Equal("fail", finish.audio_Script.audioSource.clip.name);
+        Assert.Equal(ads + 1, AdsControllerScript.instance.gameOverAds);
         Assert.Equal(0f, Time.timeScale);
     }
 
