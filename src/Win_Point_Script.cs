@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Trigger at the finish line that counts crossings per car and ends the race once a car reaches

@@ -125,11 +125,3 @@ namespace UnityEngine
         public static float timeScale = 1f;
     }
 }
-
-namespace UnityEngine.SceneManagement
-{
-    // Only so that the scripts' using directive compiles; they call nothing in it.
-    public static class SceneManager
-    {
-    }
-}
