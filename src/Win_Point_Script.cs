@@ -78,7 +78,7 @@ public class Win_Point_Script : MonoBehaviour
 
  
             Win_Panel.SetActive(true);
-            RCC_Buttons.gameObject.SetActive(false);
+            RCC_Buttons.SetActive(false);
             foreach (GameObject Ob in EnemyCars)
             {
                 print("I'm destroying for Win");
@@ -112,7 +112,7 @@ public class Win_Point_Script : MonoBehaviour
         {
             print("Second Lose check" + level_Chk_Los1);
             Lose_panel.SetActive(true);
-            RCC_Buttons.gameObject.SetActive(false);
+            RCC_Buttons.SetActive(false);
             foreach (GameObject Ob in EnemyCars)
             {
                 Destroy(Ob);
@@ -136,7 +136,7 @@ public class Win_Point_Script : MonoBehaviour
         {
 
             Lose_panel.SetActive(true);
-            RCC_Buttons.gameObject.SetActive(false);
+            RCC_Buttons.SetActive(false);
             foreach (GameObject Ob in EnemyCars)
             {
                 print("I'm destroying for lose");
@@ -158,7 +158,7 @@ public class Win_Point_Script : MonoBehaviour
         {
 
             Lose_panel.SetActive(true);
-            RCC_Buttons.gameObject.SetActive(false);
+            RCC_Buttons.SetActive(false);
             foreach (GameObject Ob in EnemyCars)
             {
                 print("I'm destroying for lose");
@@ -182,7 +182,7 @@ public class Win_Point_Script : MonoBehaviour
         {
 
             Lose_panel.SetActive(true);
-            RCC_Buttons.gameObject.SetActive(false);
+            RCC_Buttons.SetActive(false);
             foreach (GameObject Ob in EnemyCars)
             {
                 print("I'm destroying for lose");
@@ -203,7 +203,7 @@ public class Win_Point_Script : MonoBehaviour
         {
 
             Lose_panel.SetActive(true);
-            RCC_Buttons.gameObject.SetActive(false);
+            RCC_Buttons.SetActive(false);
             foreach (GameObject Ob in EnemyCars)
             {
                 print("I'm destroying for lose");

@@ -63,8 +63,6 @@ namespace UnityEngine
             scene.Add(this);
         }
 
-        public GameObject gameObject => this;
-
         public void SetActive(bool value)
         {
             activeSelf = value;
