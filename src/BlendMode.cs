@@ -1,8 +1,8 @@
+/// <summary>
+/// Chooses how an image effect combines its layer with the source image.
+/// </summary>
 public enum BlendMode
 {
-    /// <summary>
-    /// Chooses how an image effect combines its layer with the source image.
-    /// </summary>
     Copy,
     Multiply,
     MultiplyDouble,

@@ -1,10 +1,10 @@
 namespace UnityStandardAssets.ImageEffects
 {
+    /// <summary>
+    /// Selects the anti-aliasing filter that an image effect applies.
+    /// </summary>
     public enum AAMode
     {
-        /// <summary>
-        /// Selects the anti-aliasing filter that an image effect applies.
-        /// </summary>
         FXAA2,
         FXAA3Console,
         FXAA1PresetA,

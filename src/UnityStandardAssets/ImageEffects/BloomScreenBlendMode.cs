@@ -1,10 +1,10 @@
 namespace UnityStandardAssets.ImageEffects
 {
+    /// <summary>
+    /// Explicit values keep serialized settings stable if entries are reordered.
+    /// </summary>
     public enum BloomScreenBlendMode
     {
-        /// <summary>
-        /// Explicit values keep serialized settings stable if entries are reordered.
-        /// </summary>
         Screen = 0,
         Add = 1,
     }

@@ -1,10 +1,10 @@
 namespace UnityStandardAssets.ImageEffects
 {
+    /// <summary>
+    /// Picks whether bloom uses HDR, or leaves the choice to Auto.
+    /// </summary>
     public enum HDRBloomMode
     {
-        /// <summary>
-        /// Picks whether bloom uses HDR, or leaves the choice to Auto.
-        /// </summary>
         Auto,
         On,
         Off,

@@ -1,10 +1,10 @@
 namespace UnityStandardAssets.ImageEffects
 {
+    /// <summary>
+    /// Selects the lens flare shape drawn by the bloom effect.
+    /// </summary>
     public enum LensflareStyle34
     {
-        /// <summary>
-        /// Selects the lens flare shape drawn by the bloom effect.
-        /// </summary>
         Ghosting,
         Anamorphic,
         Combined,

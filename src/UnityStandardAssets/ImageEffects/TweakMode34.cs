@@ -1,10 +1,10 @@
 namespace UnityStandardAssets.ImageEffects
 {
+    /// <summary>
+    /// Chooses between the basic and complex sets of tuning controls.
+    /// </summary>
     public enum TweakMode34
     {
-        /// <summary>
-        /// Chooses between the basic and complex sets of tuning controls.
-        /// </summary>
         Basic,
         Complex,
     }
